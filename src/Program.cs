@@ -57,7 +57,8 @@ namespace POS_Payment_System
             // --------------------------
             // 3) TRIAL CHECK
             // --------------------------
-            if (LicenseManager.TrialValid())
+            // A clock set back before the last run does not count as a valid trial.
+            if (LicenseManager.CheckSystemClock() && LicenseManager.TrialValid())
             {
                 MessageBox.Show(
                     "Trial version active.",
