@@ -122,6 +122,7 @@ namespace POS_Payment_System
 
         private void button_expense_Click(object sender, EventArgs e)
         {
+            // Not modal: Login5 hides itself behind the report it opens, and Main stays usable after it.
             new Login5().Show();
         }
     }
