@@ -20,35 +20,42 @@ namespace POS_Payment_System
 
         private void button_login_Click(object sender, EventArgs e)
         {
-            Expense_Report exprt = new Expense_Report();
             string pass = text_password.Text;
             if (pass == "")
             {
                 return;
             }
 
-            OleDbConnection conn = new OleDbConnection(Program.ConnStr);
-            conn.Open();
-            OleDbCommand cmd = new OleDbCommand("Select Password FROM Admin_User", conn);
-            OleDbDataReader reader = cmd.ExecuteReader();
-            while (reader.Read())
+            using (OleDbConnection conn = new OleDbConnection(Program.ConnStr))
             {
-                string password = reader["Password"].ToString();
-                if (pass == password)
+                conn.Open();
+                OleDbCommand cmd = new OleDbCommand("Select Password FROM Admin_User", conn);
+                using (OleDbDataReader reader = cmd.ExecuteReader())
                 {
-                    text_password.Text = "";
-                    Hide();
-                    exprt.ShowDialog();
-                }
-                else
-                {
-                    text_password.Text = "";
-                    MessageBox.Show("Invalid password ! ");
-                    text_password.Text = "";
+                    bool found = false;
+                    while (!found && reader.Read())
+                    {
+                        string password = reader["Password"].ToString();
+                        if (pass == password)
+                        {
+                            found = true;
+                            text_password.Text = "";
+                            Hide();
+                            using (Expense_Report exprt = new Expense_Report())
+                            {
+                                exprt.ShowDialog();
+                            }
+                            Close();
+                        }
+                    }
+                    if (!found)
+                    {
+                        text_password.Text = "";
+                        MessageBox.Show("Invalid password ! ");
+                        text_password.Text = "";
+                    }
                 }
             }
-            reader.Dispose();
-            conn.Close();
         }
 
         private void text_password_KeyDown(object sender, KeyEventArgs e)

@@ -164,6 +164,10 @@ namespace POS_Payment_System
             yPos += 30;
 
             g.DrawString("***", bodyFont, brush, left, top + yPos);
+
+            headerFont.Dispose();
+            bodyFont.Dispose();
+            thankFont.Dispose();
         }
     }
 }
