@@ -24,11 +24,6 @@ namespace System.Data.OleDb
             conn.Open();
         }
 
-        public void Close()
-        {
-            conn.Close();
-        }
-
         public void Dispose()
         {
             conn.Dispose();
