@@ -52,7 +52,6 @@ namespace POS_Payment_System
                     {
                         text_password.Text = "";
                         MessageBox.Show("Invalid password ! ");
-                        text_password.Text = "";
                     }
                 }
             }
